@@ -20,6 +20,13 @@ public sealed class Plugin : StratumPlugin
     public override void OnSetup(IStageContext<Empty> ctx)
     {
 	}
+    public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx)
+    {
+	var pipeline = new AssetPipeline<IEnumerator>(Directories.Resources);
+	LoadItemData(pipeline);
+	LoadLateItems(pipeline);
+	return pipeline.BuildSequential()(ctx.Stage, Logger);
+	}
 	
 	
 	
